@@ -1,0 +1,9 @@
+// Scene 2: SceneTwo, the ambulance run.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static void Ambulance()
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+// Drags the tools of its surgery scene; filled in by its own change.
+[RequireComponent(typeof(BoxCollider))]
+public class Drag2 : MonoBehaviour
+{
+    public int i;
+    public int s;
+}
