@@ -18,9 +18,9 @@ public class DestroyBallon : MonoBehaviour
 		{
 			Vector2 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		    // A zero direction makes the ray test only the clicked point, so it returns whatever
-		    // collider lies under the cursor.
+		    // collider lies under the cursor; each balloon acts only when that collider is its own.
 		    RaycastHit2D hit =    Physics2D.Raycast(pos, Vector2.zero);
-			if(hit.collider != null)
+			if(hit.collider != null && hit.collider.gameObject == gameObject)
 			{
 				Debug.Log(hit.collider.name);
 				if(transform.tag == "balloon")
