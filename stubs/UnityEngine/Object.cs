@@ -165,9 +165,17 @@ namespace UnityEngine
 		}
 
 		// Sends a message: runs the named method if this script has it, as a coroutine when it yields.
+		// An exception is logged and the frame goes on, as in the engine.
 		internal void Send(string methodName, object arg = null)
 		{
-			if (Invoke(methodName, arg) is IEnumerator routine) StartCoroutine(routine);
+			try
+			{
+				if (Invoke(methodName, arg) is IEnumerator routine) StartCoroutine(routine);
+			}
+			catch (TargetInvocationException e)
+			{
+				Host.Error(e.InnerException);
+			}
 		}
 	}
 
@@ -186,7 +194,16 @@ namespace UnityEngine
 			while (stack.Count > 0)
 			{
 				IEnumerator top = stack.Peek();
-				if (!top.MoveNext()) { stack.Pop(); continue; }
+				bool more;
+				try { more = top.MoveNext(); }
+				catch (Exception e)
+				{
+					// A routine that throws is logged and ends.
+					Host.Error(e);
+					stack.Clear();
+					break;
+				}
+				if (!more) { stack.Pop(); continue; }
 				object y = top.Current;
 				if (y is WaitForSeconds w) wakeAt = Host.time + w.seconds - 1e-6;
 				else if (y is Coroutine c) waitFor = c;
