@@ -1,5 +1,6 @@
 // Scene 6: Scene6, the lung surgery. Tools wait below the screen until the scene brings them in;
 // each hint arrow starts 0.6 above the end of its loop, where the tool's target is.
+using DG.Tweening;
 using UnityEngine;
 
 public static partial class Scenes
@@ -72,7 +73,7 @@ public static partial class Scenes
 		GameObject anim = Build.Sprite("Animation_button", 2.6f, -2.3f);
 		Build.Button(anim, ctrl, "anim_btn", 1, 1, false);
 		anim.GetComponent<BoxCollider>().enabled = false;
-		Build.Sprite("Animation_Indication", 2.6f, -1.6f, 0);
+		Build.Sprite("Animation_Indication", 2.6f, -1.6f, 0).transform.DOMove(new Vector3(2.6f, -1.8f, 0), 0.5f).SetLoops(-1).SetId("an").Pause();
 
 		// The opened chest: the lung with its four pores, each pore beside where the tube drops.
 		GameObject bg2 = Build.Sprite("Bg2", 0.9f, 1, 0);
