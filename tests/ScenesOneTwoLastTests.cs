@@ -101,6 +101,7 @@ public class ScenesOneTwoLastTests
 		Assert.Equal(Play.At("score"), Play.At("gift_new(Clone)"));
 		Play.Run("click Balloon3\nwait 0.5");
 		Assert.Null(GameObject.Find("Balloon3"));
+		Assert.NotNull(GameObject.Find("Balloon4"));
 		Assert.Equal("1", Play.Get<tk2dTextMesh>("score").text);
 		Play.Run("click Balloon4\nwait 3");
 		Assert.NotNull(GameObject.Find("Balloon2"));
