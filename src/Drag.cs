@@ -110,10 +110,10 @@ public class Drag : MonoBehaviour
     }
     void OnMouseDrag()
     {
-        Vector3 curPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         // Adding the press offset keeps the grabbed point under the pointer.
-        Vector3 CurPosition = Camera.main.ScreenToWorldPoint(curPosition) + offset;
-        transform.position = CurPosition;
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+        transform.position = curPosition;
 
 
         if (this.gameObject.transform.name == "Thermameter")

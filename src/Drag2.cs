@@ -44,8 +44,8 @@ public class Drag2 : MonoBehaviour
 
     void OnMouseDrag()
     {
-        Vector3 curPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        transform.position = Camera.main.ScreenToWorldPoint(curPosition) + offset;
+        Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        transform.position = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
         Scene5 scene = FindObjectOfType<Scene5>();
 
         // The targets are the end points of the hint arrows' paths in Scene5; Opener2 has no hint

@@ -43,8 +43,8 @@ public class Drag3 : MonoBehaviour
 
 	void OnMouseDrag()
 	{
-		Vector3 curPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		transform.position = Camera.main.ScreenToWorldPoint(curPosition) + offset;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		transform.position = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		Scene6 scene = FindObjectOfType<Scene6>();
 		string n = this.gameObject.transform.name;
 

@@ -51,9 +51,9 @@ public class Drag4 : MonoBehaviour
 
 	void OnMouseDrag()
 	{
-		Vector3 curPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 CurPosition = Camera.main.ScreenToWorldPoint(curPosition) + offset;
-		transform.position = CurPosition;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+		transform.position = curPosition;
 		Scene7 scene = FindObjectOfType<Scene7>();
 
 		// Each target is the end point of the tool's hint arrow in Scene7.
