@@ -64,15 +64,7 @@ public class SceneFour : MonoBehaviour {
 		   // scale. The scale is then returned to 1 so the tool does not stay enlarged.
 		   Destroy(Givenobject.GetComponent<ScaleBtnEffect>());
 		iTween.Stop(Givenobject);
-		iTween.ScaleTo(Givenobject,new Hashtable()
-		{
-			{
-				"x",1
-			},
-			{
-				"y",1
-			},
-		});
+		iTween.ScaleTo(Givenobject,new Hashtable(){{"x",1},{"y",1}});
 	}
 
 	/// <summary>
